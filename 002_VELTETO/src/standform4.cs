@@ -524,25 +524,25 @@ namespace VELTETO
 			this.toolBarButton5.Enabled=true;
 		}
 		/// <summary>
-		/// Runs for the first-record button (index 8). It flips which navigation buttons are
-		/// enabled.
+		/// Runs for the first-record button (index 8). It turns off 最前 and 上笔
+		/// (toolBarButton9, 10) and turns on 下笔 and 最后 (toolBarButton11, 12).
 		/// </summary>
 		public virtual void clickcmdup()
 		{
-			this.toolBarButton8.Enabled=false;
 			this.toolBarButton9.Enabled=false;
-			this.toolBarButton10.Enabled=true;
+			this.toolBarButton10.Enabled=false;
 			this.toolBarButton11.Enabled=true;
+			this.toolBarButton12.Enabled=true;
 		}
 		/// <summary>
 		/// Runs for the last-record button (index 11). It is the mirror of clickcmdup.
 		/// </summary>
 		public virtual void clickcmddown()
 		{
-			this.toolBarButton8.Enabled=true;
 			this.toolBarButton9.Enabled=true;
-			this.toolBarButton10.Enabled=false;
+			this.toolBarButton10.Enabled=true;
 			this.toolBarButton11.Enabled=false;
+			this.toolBarButton12.Enabled=false;
 		}
 		public virtual void clickcmdnext()
 		{
@@ -644,11 +644,12 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=false;
 		}
 		/// <summary>
-		/// This does not clear addflag or editflag. The next press of button 1 still takes the save
-		/// branch unless an override clears them.
+		/// Clears addflag and editflag, so the next press of button 1 starts a new record.
 		/// </summary>
 		public virtual void clickcmdsave()
 		{
+			this.addflag=false;
+			this.editflag=false;
 			this.toolBarButton1.Text="新建";
 			this.toolBarButton1.ImageIndex=0;
 			this.toolBarButton2.Text="修改";

@@ -164,35 +164,41 @@ namespace VELTETO
 			this.menuItem2.Index = 0;
 			this.menuItem2.Shortcut = System.Windows.Forms.Shortcut.F2;
 			this.menuItem2.Text = "新建/保存";
+			this.menuItem2.Click += new System.EventHandler(this.menuItem2_Click_1);
 			// 
 			// menuItem13
 			// 
 			this.menuItem13.Index = 1;
 			this.menuItem13.Shortcut = System.Windows.Forms.Shortcut.F3;
 			this.menuItem13.Text = "编辑/撤销";
+			this.menuItem13.Click += new System.EventHandler(this.menuItem13_Click);
 			// 
 			// menuItem3
 			// 
 			this.menuItem3.Index = 2;
 			this.menuItem3.Text = "删除";
+			this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click_1);
 			// 
 			// menuItem4
 			// 
 			this.menuItem4.Index = 3;
 			this.menuItem4.Shortcut = System.Windows.Forms.Shortcut.F1;
 			this.menuItem4.Text = "复制";
+			this.menuItem4.Click += new System.EventHandler(this.menuItem4_Click_1);
 			// 
 			// menuItem7
 			// 
 			this.menuItem7.Index = 4;
 			this.menuItem7.Shortcut = System.Windows.Forms.Shortcut.F8;
 			this.menuItem7.Text = "查找";
+			this.menuItem7.Click += new System.EventHandler(this.menuItem7_Click_1);
 			// 
 			// menuItem8
 			// 
 			this.menuItem8.Index = 5;
 			this.menuItem8.Shortcut = System.Windows.Forms.Shortcut.F6;
 			this.menuItem8.Text = "打印";
+			this.menuItem8.Click += new System.EventHandler(this.menuItem8_Click);
 			// 
 			// menuItem6
 			// 
@@ -204,30 +210,35 @@ namespace VELTETO
 			this.menuItem12.Index = 7;
 			this.menuItem12.Shortcut = System.Windows.Forms.Shortcut.F9;
 			this.menuItem12.Text = "第一笔";
+			this.menuItem12.Click += new System.EventHandler(this.menuItem12_Click);
 			// 
 			// menuItem9
 			// 
 			this.menuItem9.Index = 8;
 			this.menuItem9.Shortcut = System.Windows.Forms.Shortcut.ShiftF10;
 			this.menuItem9.Text = "上一笔";
+			this.menuItem9.Click += new System.EventHandler(this.menuItem9_Click);
 			// 
 			// menuItem10
 			// 
 			this.menuItem10.Index = 9;
 			this.menuItem10.Shortcut = System.Windows.Forms.Shortcut.F11;
 			this.menuItem10.Text = "下一笔";
+			this.menuItem10.Click += new System.EventHandler(this.menuItem10_Click);
 			// 
 			// menuItem11
 			// 
 			this.menuItem11.Index = 10;
 			this.menuItem11.Shortcut = System.Windows.Forms.Shortcut.F12;
 			this.menuItem11.Text = "最后一笔";
+			this.menuItem11.Click += new System.EventHandler(this.menuItem11_Click);
 			// 
 			// menuItem17
 			// 
 			this.menuItem17.Index = 11;
 			this.menuItem17.Shortcut = System.Windows.Forms.Shortcut.F6;
 			this.menuItem17.Text = "浏览";
+			this.menuItem17.Click += new System.EventHandler(this.menuItem17_Click);
 			// 
 			// menuItem16
 			// 
@@ -239,12 +250,14 @@ namespace VELTETO
 			this.menuItem14.Index = 13;
 			this.menuItem14.Shortcut = System.Windows.Forms.Shortcut.F5;
 			this.menuItem14.Text = "插入";
+			this.menuItem14.Click += new System.EventHandler(this.menuItem14_Click);
 			// 
 			// menuItem15
 			// 
 			this.menuItem15.Index = 14;
 			this.menuItem15.Shortcut = System.Windows.Forms.Shortcut.F4;
 			this.menuItem15.Text = "删除";
+			this.menuItem15.Click += new System.EventHandler(this.menuItem15_Click);
 			// 
 			// toolBar1
 			// 
@@ -461,23 +474,23 @@ namespace VELTETO
 		
 		}
 		/// <summary>
-		/// Toggles the Enabled state of toolBarButton8 through toolBarButton11 by field name,
-		/// whatever actions those positions hold.
+		/// Toggles the record buttons toolBarButton9 through toolBarButton12 (最前, 上笔, 下笔,
+		/// 最后): at the first record the first two are off, at the last record the last two.
 		/// </summary>
 		public virtual void clickcmdup()
 		{
-			toolBarButton8.Enabled=false; 
 			toolBarButton9.Enabled=false; 
-			toolBarButton10.Enabled=true; 
+			toolBarButton10.Enabled=false; 
 			toolBarButton11.Enabled=true; 
+			toolBarButton12.Enabled=true; 
 
 		}
 		public virtual void clickcmddown()
 		{
-			toolBarButton8.Enabled=true; 
 			toolBarButton9.Enabled=true; 
-			toolBarButton10.Enabled=false; 
+			toolBarButton10.Enabled=true; 
 			toolBarButton11.Enabled=false; 
+			toolBarButton12.Enabled=false; 
 		}
 		public virtual void clickcmdnext()
 		{
@@ -605,10 +618,13 @@ namespace VELTETO
 		
 		}
 		/// <summary>
-		/// Restores the browse toolbar layout and disables line insert/remove.
+		/// Clears both flags, restores the browse toolbar layout and disables line insert/remove.
 		/// </summary>
 		public virtual void clickcmdsave()
 		{
+			addflag=false;
+			editflag=false;
+
 			toolBarButton1.Text="新建";
 			toolBarButton1.ImageIndex=0;
 

@@ -77,6 +77,8 @@ namespace SDtabcontrol
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
+            this.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabInfo_DrawItem);
         }
     }
 
