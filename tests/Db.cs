@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    /// <summary>Reaches the SQL Server stand-in that test.sh starts, and closes the message boxes that a job shows.</summary>
+    static class Db
+    {
+        public static object Run(string sql, params object[] values)
+        {
+            using (SqlConnection c = new SqlConnection(ConfigurationManager.ConnectionStrings["VELTETO"].ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, c))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                c.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Runs the job; each window it opens with one of the titles is closed, and its text kept in order.</summary>
+        public static List<string> Closing(Action job, params string[] titles)
+        {
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                    if (Array.IndexOf(titles, f.Text) >= 0 && f.Visible)
+                    {
+                        FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(f.Text + ":" + (message == null ? "" : message.GetValue(f)));
+                        f.Close();
+                    }
+            };
+            timer.Start();
+            try { job(); } finally { timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<Form> Cast(this FormCollection forms) { foreach (Form f in forms) yield return f; }
+    }
+}
