@@ -22,19 +22,21 @@ namespace Tests
             }
         }
 
-        /// <summary>Runs the job; each window it opens with one of the titles is closed, and its text kept in order.</summary>
-        public static List<string> Closing(Action job, params string[] titles)
+        /// <summary>Runs the job; each window titled so that it opens is answered (closed unless told otherwise), and its title and message kept in order.</summary>
+        public static List<string> Closing(Action job, string title, Action<Form> answer = null)
         {
             List<string> seen = new List<string>();
+            List<Form> before = new List<Form>(Application.OpenForms.Cast());
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
-                    if (Array.IndexOf(titles, f.Text) >= 0 && f.Visible)
+                    if (f.Text == title && f.Visible && !before.Contains(f))
                     {
                         FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         seen.Add(f.Text + ":" + (message == null ? "" : message.GetValue(f)));
-                        f.Close();
+                        before.Add(f);
+                        (answer ?? (x => x.Close()))(f);
                     }
             };
             timer.Start();

@@ -144,7 +144,6 @@ namespace 商达纸箱厂报价系统
 			this.button2.TabIndex = 2;
 			this.button2.Text = "消除(A)";
 			this.button2.Click += new		System.EventHandler(this.button2_Click);
-			this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.button1.Location = new System.Drawing.Point(224, 256);
 			this.button1.Name = "button1";
 			this.button1.Size = new System.Drawing.Size(88, 32);
@@ -225,14 +224,17 @@ namespace 商达纸箱厂报价系统
 			this.comboBox8.Name = "comboBox8";
 			this.comboBox8.Size = new System.Drawing.Size(144, 24);
 			this.comboBox8.TabIndex = 12;
+			this.comboBox8.SelectedIndexChanged += new System.EventHandler(this.comboBox8_SelectedIndexChanged);
 			this.comboBox7.Location = new System.Drawing.Point(248, 120);
 			this.comboBox7.Name = "comboBox7";
 			this.comboBox7.Size = new System.Drawing.Size(144, 24);
 			this.comboBox7.TabIndex = 8;
+			this.comboBox7.SelectedIndexChanged += new System.EventHandler(this.comboBox7_SelectedIndexChanged);
 			this.comboBox6.Location = new System.Drawing.Point(248, 88);
 			this.comboBox6.Name = "comboBox6";
 			this.comboBox6.Size = new System.Drawing.Size(144, 24);
 			this.comboBox6.TabIndex = 4;
+			this.comboBox6.SelectedIndexChanged += new System.EventHandler(this.comboBox6_SelectedIndexChanged);
 			this.comboBox4.Items.AddRange(new object[] {"等于","包含","大于","小于","大于或等于","小于或等于"});
 			this.comboBox4.Location = new System.Drawing.Point(408, 152);
 			this.comboBox4.Name = "comboBox4";
@@ -290,6 +292,7 @@ namespace 商达纸箱厂报价系统
 			this.comboBox5.Name = "comboBox5";
 			this.comboBox5.Size = new System.Drawing.Size(144, 24);
 			this.comboBox5.TabIndex = 0;
+			this.comboBox5.SelectedIndexChanged += new System.EventHandler(this.comboBox5_SelectedIndexChanged);
 			this.comboBox9.Items.AddRange(new object[] {"且","或"});
 			this.comboBox9.Location = new System.Drawing.Point(168, 88);
 			this.comboBox9.Name = "comboBox9";

@@ -202,7 +202,7 @@ class Tds(Stream net, SqliteConnection db)
         for (int i = 0; i < r.FieldCount; i++)
         {
             var t = r.GetDataTypeName(i).ToLowerInvariant();
-            kinds[i] = t.Contains("bit") ? 'b' : t == "bigint" || t == "integer" ? 'l' : t.Contains("int") ? 'i'
+            kinds[i] = t.Contains("bit") ? 'b' : t == "bigint" ? 'l' : t.Contains("int") ? 'i'
                 : t.Contains("float") || t.Contains("real") || t.Contains("doub") || t.Contains("dec") || t.Contains("num") || t.Contains("money") ? 'f'
                 : t.Contains("date") || t.Contains("time") ? 'd' : t.Contains("image") || t.Contains("binary") || t.Contains("blob") ? 'x' : 's';
             w.Write(0);
