@@ -17,9 +17,11 @@ namespace Tests
             Db.Run("INSERT INTO 楞型 (编号, 名称, 系数) VALUES ('L2', '五层', 1.2)");
         }
 
+        static 客户报价 screen;
+
         static DataRow Quote(wmain w, string key, string formula, string flute)
         {
-            DataRow row = Table(Open<客户报价>(w)).Rows.Add(key);
+            DataRow row = Table(screen = Open<客户报价>(w)).Rows.Add(key);
             row["单价"] = 5.0;
             row["长"] = 1000.0;
             row["宽"] = 500.0;
@@ -43,6 +45,8 @@ namespace Tests
                 row = Quote(w, "Q2", "箱面", "五层");
                 Assert.Equal(1.98, row["单价"]);
                 Assert.Equal(198.0, (double)row["金额"], 6);
+                Press(screen, "保存");
+                Assert.Equal(1.98, Db.Run("SELECT 单价 FROM 客户报价 WHERE 编号 = 'Q2'"));
                 Db.Run("DELETE FROM Firm");
             }
         }

@@ -45,8 +45,8 @@ namespace 商达纸箱厂报价系统
                 columns += (i > 0 ? ", " : "") + name;
                 values += (i > 0 ? ", " : "") + "@p" + i;
                 sets += (i > 0 ? ", " : "") + name + " = @p" + i;
-                adapter.InsertCommand.Parameters.Add(new SqlParameter("@p" + i, ToSqlType(表.Columns[i].DataType), 0, name));
-                adapter.UpdateCommand.Parameters.Add(new SqlParameter("@p" + i, ToSqlType(表.Columns[i].DataType), 0, name));
+                adapter.InsertCommand.Parameters.Add(new SqlParameter { ParameterName = "@p" + i, SourceColumn = name });
+                adapter.UpdateCommand.Parameters.Add(new SqlParameter { ParameterName = "@p" + i, SourceColumn = name });
             }
             adapter.InsertCommand.CommandText = "INSERT INTO " + 表名 + " (" + columns + ") VALUES (" + values + ")";
             adapter.UpdateCommand.CommandText = "UPDATE " + 表名 + " SET " + sets + " WHERE 编号 = @key";
@@ -70,12 +70,6 @@ namespace 商达纸箱厂报价系统
             }
             dataGridView1.AutoGenerateColumns = false;
             dataGridView1.DataSource = 表;
-        }
-
-        private static SqlDbType ToSqlType(Type type)
-        {
-            return type == typeof(double) ? SqlDbType.Float : type == typeof(DateTime) ? SqlDbType.DateTime
-                : type == typeof(bool) ? SqlDbType.Bit : type == typeof(byte[]) ? SqlDbType.VarBinary : SqlDbType.NVarChar;
         }
 
         /// <summary>
