@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -26,11 +27,11 @@ namespace Tests
         public static List<string> Closing(Action job, string title, Action<Form> answer = null)
         {
             List<string> seen = new List<string>();
-            List<Form> before = new List<Form>(Application.OpenForms.Cast());
+            List<Form> before = Application.OpenForms.OfType<Form>().ToList();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
                     if (f.Text == title && f.Visible && !before.Contains(f))
                     {
                         FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -44,6 +45,5 @@ namespace Tests
             return seen;
         }
 
-        static IEnumerable<Form> Cast(this FormCollection forms) { foreach (Form f in forms) yield return f; }
     }
 }

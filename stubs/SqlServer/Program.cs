@@ -29,7 +29,7 @@ while (true)
 
 class Tds(Stream net, SqliteConnection db)
 {
-    MemoryStream outBuf = new();
+    const string ServerName = "127.0.0.1";
     BinaryWriter w;
 
     public void Run()
@@ -38,7 +38,7 @@ class Tds(Stream net, SqliteConnection db)
         {
             while (ReadMessage() is (byte type, byte[] msg))
             {
-                w = new BinaryWriter(outBuf = new MemoryStream(), Encoding.Unicode);
+                w = new BinaryWriter(new MemoryStream(), Encoding.Unicode);
                 if (type == 0x12) PreLogin();
                 else if (type == 0x10) Login(msg);
                 else if (type == 0x01 || type == 0x03) Execute(type, new BinaryReader(new MemoryStream(msg), Encoding.Unicode));
@@ -76,15 +76,17 @@ class Tds(Stream net, SqliteConnection db)
 
     void Send()
     {
-        var data = outBuf.ToArray();
+        var data = ((MemoryStream)w.BaseStream).ToArray();
         byte id = 1;
-        for (int at = 0; at < data.Length || at == 0; at += 4088)
+        int at = 0;
+        do
         {
             int n = Math.Min(4088, data.Length - at), len = n + 8;
             net.Write([4, (byte)(at + n >= data.Length ? 1 : 0), (byte)(len >> 8), (byte)len, 0, 0, id++, 0]);
             net.Write(data, at, n);
-            if (data.Length == 0) break;
+            at += n;
         }
+        while (at < data.Length);
     }
 
     void PreLogin()
@@ -166,19 +168,17 @@ class Tds(Stream net, SqliteConnection db)
         {
             var msg = e is SqliteException s ? s.Message.Replace("SQLite Error " + s.SqliteErrorCode + ": ", "") : e.Message;
             w.Write((byte)0xAA);
-            w.Write((short)(4 + 1 + 1 + 2 + msg.Length * 2 + 1 + name.Length * 2 + 1 + 4));
+            w.Write((short)(4 + 1 + 1 + 2 + msg.Length * 2 + 1 + ServerName.Length * 2 + 1 + 4));
             w.Write(50000);
             w.Write([1, 16]);
             w.Write((short)msg.Length);
             w.Write(Encoding.Unicode.GetBytes(msg));
-            BVarChar(name);
+            BVarChar(ServerName);
             w.Write((byte)0);
             w.Write(1);
             Final(rpc, 0x02, 0, 0);
         }
     }
-
-    const string name = "127.0.0.1";
 
     void Final(bool rpc, int status, int cmd, long count)
     {
