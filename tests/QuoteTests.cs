@@ -40,13 +40,13 @@ namespace Tests
             {
                 DataRow row = Quote(w, "Q1", "箱面", "五层");
                 Assert.Equal(2.16, row["单价"]);
-                Assert.Equal(216.0, (double)row["金额"], 6);
-                Db.Run("INSERT INTO Firm (编号, 默认毛利率) VALUES ('1', 10)");
+                Assert.Equal(216.0, row["金额"]);
+                Db.Run("INSERT INTO Firm (编号, 默认毛利率) VALUES ('1', 15)");
                 row = Quote(w, "Q2", "箱面", "五层");
-                Assert.Equal(1.98, row["单价"]);
-                Assert.Equal(198.0, (double)row["金额"], 6);
+                Assert.Equal(2.07, row["单价"]);
+                Assert.Equal(207.0, row["金额"]);
                 Press(screen, "保存");
-                Assert.Equal(1.98, Db.Run("SELECT 单价 FROM 客户报价 WHERE 编号 = 'Q2'"));
+                Assert.Equal(2.07, Db.Run("SELECT 单价 FROM 客户报价 WHERE 编号 = 'Q2'"));
                 Db.Run("DELETE FROM Firm");
             }
         }

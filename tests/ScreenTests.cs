@@ -25,6 +25,8 @@ namespace Tests
 
         static string Keys(DataTable t) { return string.Join(",", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r["编号"])); }
 
+        static string Shown(数据窗体 f) { return string.Join(",", Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["编号"].Value)); }
+
         [Fact]
         public void RecordScreenSavesReloadsAndFinds()
         {
@@ -41,9 +43,11 @@ namespace Tests
                 Press(f, "保存");
                 Assert.Equal("甲厂", Db.Run("SELECT 名称 FROM 客户 WHERE 编号 = 'C1'"));
                 Assert.Equal(0, Db.Run("SELECT count(*) FROM 客户 WHERE 编号 = 'C2'"));
+                t = Table(f = Open<客户资料>(w)); // after 保存 the screen is opened again, as the README says
                 Db.Run("INSERT INTO 客户 (编号, 名称) VALUES ('C3', '丙公司')");
                 Press(f, "刷新");
                 Assert.Equal("C1,C3", Keys(t));
+                Assert.Equal("C1,C3", Shown(f));
                 Db.Closing(() => Press(f, "查找"), "数据查询", find =>
                 {
                     Get<ComboBox>(find, "comboBox5").SelectedIndex = 1;
@@ -51,6 +55,9 @@ namespace Tests
                     Get<Button>(find, "button1").PerformClick();
                 });
                 Assert.Equal("C3", Keys(t));
+                Assert.Equal("C3", Shown(f));
+                Press(f, "刷新");
+                Assert.Equal("C1,C3", Shown(f));
             }
         }
 

@@ -5,7 +5,7 @@ namespace 商达纸箱厂报价系统
 {
     /// <summary>
     /// 客户报价：客户、公式、纸质、楞型可从各自的表中选取。长、宽、高、公式、纸质、楞型、数量齐全时，
-    /// 单价 = 公式面积 × 纸质单价 × 楞型系数 × (1 + 默认毛利率 / 100)，取两位小数；金额 = 单价 × 数量。
+    /// 单价 = 公式面积 × 纸质单价 × 楞型系数 × (1 + 默认毛利率 / 100)，取两位小数；金额 = 单价 × 数量，也取两位小数。
     /// </summary>
     public class 客户报价 : 数据窗体
     {
@@ -55,7 +55,7 @@ namespace 商达纸箱厂报价系统
             invds_Firm.FirmRow 公司 = firm.Firm.Count > 0 ? firm.Firm[0] : firm.Firm.NewFirmRow();
             double 单价 = Math.Round(面积 * (double)纸质["单价"] * (double)楞型["系数"] * (1 + 公司.默认毛利率 / 100), 2);
             row["单价"] = 单价;
-            row["金额"] = 单价 * (double)row["数量"];
+            row["金额"] = Math.Round(单价 * (double)row["数量"], 2);
         }
 
         private static DataRow 查(DataTable table, object 名称)

@@ -116,8 +116,11 @@ namespace 商达纸箱厂报价系统
 
         private void 刷新_Click(object sender, EventArgs e)
         {
+            // 读表时表格不绑定，读完再绑定，表格才显示读出的行；查找同此。
+            dataGridView1.DataSource = null;
             表.Clear();
             adapter.Fill(表);
+            dataGridView1.DataSource = 表;
         }
 
         private void 查找_Click(object sender, EventArgs e)
@@ -131,8 +134,10 @@ namespace 商达纸箱厂报价系统
             find.ShowDialog();
             if (!string.IsNullOrEmpty(find.return_sql))
             {
+                dataGridView1.DataSource = null;
                 表.Clear();
                 读表(表, find.return_sql);
+                dataGridView1.DataSource = 表;
             }
         }
     }
