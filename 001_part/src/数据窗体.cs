@@ -116,10 +116,17 @@ namespace 商达纸箱厂报价系统
 
         private void 刷新_Click(object sender, EventArgs e)
         {
-            // 读表时表格不绑定，读完再绑定，表格才显示读出的行；查找同此。
+            重读(adapter.SelectCommand.CommandText);
+        }
+
+        /// <summary>
+        /// 以 sql 读出的行替换表中的行。读表时表格不绑定，读完再绑定，表格才显示读出的行。
+        /// </summary>
+        private void 重读(string sql)
+        {
             dataGridView1.DataSource = null;
             表.Clear();
-            adapter.Fill(表);
+            读表(表, sql);
             dataGridView1.DataSource = 表;
         }
 
@@ -134,10 +141,7 @@ namespace 商达纸箱厂报价系统
             find.ShowDialog();
             if (!string.IsNullOrEmpty(find.return_sql))
             {
-                dataGridView1.DataSource = null;
-                表.Clear();
-                读表(表, find.return_sql);
-                dataGridView1.DataSource = 表;
+                重读(find.return_sql);
             }
         }
     }
