@@ -23,9 +23,9 @@ namespace Tests
 
         internal static void Press(数据窗体 f, string text) { Get<ToolStrip>(f, "toolStrip1").Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick(); }
 
-        static string Keys(DataTable t) { return string.Join(",", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r["编号"])); }
+        static string Keys(DataTable t) { return string.Join(",", t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && !(r["编号"] is DBNull)).Select(r => r["编号"])); }
 
-        static string Shown(数据窗体 f) { return string.Join(",", Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["编号"].Value)); }
+        static string Shown(数据窗体 f) { return string.Join(",", Get<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["编号"].Value).Where(v => !(v is DBNull))); }
 
         [Fact]
         public void RecordScreenSavesReloadsAndFinds()
@@ -43,7 +43,6 @@ namespace Tests
                 Press(f, "保存");
                 Assert.Equal("甲厂", Db.Run("SELECT 名称 FROM 客户 WHERE 编号 = 'C1'"));
                 Assert.Equal(0, Db.Run("SELECT count(*) FROM 客户 WHERE 编号 = 'C2'"));
-                t = Table(f = Open<客户资料>(w)); // after 保存 the screen is opened again, as the README says
                 Db.Run("INSERT INTO 客户 (编号, 名称) VALUES ('C3', '丙公司')");
                 Press(f, "刷新");
                 Assert.Equal("C1,C3", Keys(t));
@@ -58,6 +57,28 @@ namespace Tests
                 Assert.Equal("C3", Shown(f));
                 Press(f, "刷新");
                 Assert.Equal("C1,C3", Shown(f));
+            }
+        }
+
+        [Fact]
+        public void RecordsTypedIntoAScreenHoldingRowsAreSaved()
+        {
+            Db.Run("INSERT INTO 楞型 (编号, 名称, 系数) VALUES ('L7', '三层', 1), ('L8', '七层', 1.5)");
+            using (wmain w = Main())
+            {
+                楞型资料 f = Open<楞型资料>(w);
+                DataGridView grid = Get<DataGridView>(f, "dataGridView1");
+                foreach (string[] record in new[] { new[] { "L9", "双瓦", "1.3" }, new[] { "L10", "单瓦", "1.1" } })
+                {
+                    for (int i = 0; i < record.Length; i++)
+                    {
+                        grid.CurrentCell = grid[i, grid.Rows.Count - 1];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = record[i];
+                    }
+                    Press(f, "保存");
+                }
+                Assert.Equal(2, Db.Run("SELECT count(*) FROM 楞型 WHERE 编号 IN ('L9', 'L10')"));
             }
         }
 

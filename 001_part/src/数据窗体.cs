@@ -7,6 +7,7 @@ namespace 商达纸箱厂报价系统
 {
     /// <summary>
     /// 资料与报价窗口的基类：在表格中显示一个表，增删改后由保存写回，以编号为键。
+    /// 新记录输入在表末的空行中（Mono 的表格在其自带的新行上输入会出错），保存后再添一个空行。
     /// 选列中的列改为可选可输入的下拉列，列出同名表的名称。
     /// </summary>
     public partial class 数据窗体 : WeifenLuo.WinFormsUI.Docking.DockContent
@@ -69,6 +70,8 @@ namespace 商达纸箱厂报价系统
                 dataGridView1.Columns.Add(column);
             }
             dataGridView1.AutoGenerateColumns = false;
+            dataGridView1.AllowUserToAddRows = false;
+            表.Rows.Add(表.NewRow());
             dataGridView1.DataSource = 表;
         }
 
@@ -98,7 +101,7 @@ namespace 商达纸箱厂报价系统
             BindingContext[表].EndCurrentEdit();
             foreach (DataRow row in 表.Select("", "", DataViewRowState.Added))
             {
-                // 表格在新行上留下的空行不是记录。
+                // 供输入新记录的空行不是记录。
                 if (Array.TrueForAll(row.ItemArray, value => value is DBNull))
                 {
                     row.Delete();
@@ -112,6 +115,7 @@ namespace 商达纸箱厂报价系统
             {
                 MessageBox.Show(ex.Message, "保存失败");
             }
+            表.Rows.Add(表.NewRow());
         }
 
         private void 刷新_Click(object sender, EventArgs e)
@@ -120,13 +124,14 @@ namespace 商达纸箱厂报价系统
         }
 
         /// <summary>
-        /// 以 sql 读出的行替换表中的行。读表时表格不绑定，读完再绑定，表格才显示读出的行。
+        /// 以 sql 读出的行替换表中的行，末尾添一个空行。读表时表格不绑定，读完再绑定，表格才显示读出的行。
         /// </summary>
         private void 重读(string sql)
         {
             dataGridView1.DataSource = null;
             表.Clear();
             读表(表, sql);
+            表.Rows.Add(表.NewRow());
             dataGridView1.DataSource = 表;
         }
 
