@@ -98,19 +98,30 @@ namespace Tests
             }
         }
 
-        static string Find(params string[] rows)
+        /// <summary>A field given by index is picked from the list; one given by name is typed, which changes the text box and not the selection.</summary>
+        static findform Fill(params string[] rows)
         {
             findform f = new findform(new[] { "编号", "名称" }, new[] { "编号", "名称" }, "客户");
             f.Show();
             for (int i = 0; i < rows.Length / 3; i++)
             {
-                Get<ComboBox>(f, "comboBox" + (5 + i)).SelectedIndex = int.Parse(rows[3 * i]);
+                ComboBox field = Get<ComboBox>(f, "comboBox" + (5 + i));
+                int pick;
+                if (int.TryParse(rows[3 * i], out pick)) field.SelectedIndex = pick;
+                else Get<TextBox>(field, "textbox_ctrl").Text = rows[3 * i];
                 Get<ComboBox>(f, "comboBox" + (1 + i)).Text = rows[3 * i + 1];
                 Get<TextBox>(f, "T_value" + (1 + i)).Text = rows[3 * i + 2];
             }
+            return f;
+        }
+
+        static string Ok(findform f)
+        {
             Get<Button>(f, "button1").PerformClick();
             return f.return_sql;
         }
+
+        static string Find(params string[] rows) { return Ok(Fill(rows)); }
 
         [Fact]
         public void FindBuildsEachComparison()
@@ -120,6 +131,19 @@ namespace Tests
             Assert.Equal("SELECT  * FROM 客户 WHERE 编号  like'%a%'AND 名称>='b'AND 编号<='c'",
                 Find("0", "包含", "a", "1", "大于或等于", "b", "0", "小于或等于", "c"));
             Assert.Equal("", Find());
+        }
+
+        [Fact]
+        public void FindTakesTypedFieldsJoinersAndAPressAfterARefusal()
+        {
+            Assert.Equal("SELECT  * FROM 客户 WHERE 名称 like'%x%'AND 编号='1'", Find("", "包含", "", "名称", "包含", "x", "编号", "等于", "1"));
+            findform f = Fill("0", "等于", "a", "1", "等于", "b");
+            Get<ComboBox>(f, "comboBox9").Text = "或";
+            Assert.Equal("SELECT  * FROM 客户 WHERE 编号='a'OR 名称='b'", Ok(f));
+            f = Fill("0", "等于", "a", "", "等于", "b");
+            Assert.Single(Db.Closing(() => Ok(f), "系统提示"));
+            Get<ComboBox>(f, "comboBox6").SelectedIndex = 1;
+            Assert.Equal("SELECT  * FROM 客户 WHERE 编号='a'AND 名称='b'", Ok(f));
         }
 
         [Fact]

@@ -69,9 +69,9 @@ namespace 商达纸箱厂报价系统
 				this.comboBox6.Items.Add(s2[i].ToString());
 				this.comboBox7.Items.Add(s2[i].ToString());
 				this.comboBox8.Items.Add(s2[i].ToString());
-				// This prefix must match the string rebuilt in findform_Closing exactly, including
-				// the two spaces after SELECT. Otherwise a query with no conditions is not reset
-				// to empty.
+				// This prefix must match the strings rebuilt in button1_Click and findform_Closing
+				// exactly, including the two spaces after SELECT. Otherwise a query with no
+				// conditions is not reset to empty.
 				return_sql = "SELECT  * FROM "+stable+" WHERE ";
 				searchid=s1;
 				ss=stable;
@@ -321,11 +321,15 @@ namespace 商达纸箱厂报价系统
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			int i;
+			string j;
+			// Each press builds the query afresh, so a press after a refused row does not add
+			// the rows before it a second time.
+			return_sql="SELECT  * FROM "+ss+" WHERE ";
 			// A row with an empty value is skipped, and its field and comparison pickers are not
 			// checked.
 			if(this.T_value1.Text !="")
 			{
-				if(this.comboBox5.Text =="")
+				if(this.comboBox5.FindStringExact(this.comboBox5.Text)<0)
 				{
 					MessageBox.Show("请选择比较内容！","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					this.comboBox5.Focus();
@@ -337,9 +341,9 @@ namespace 商达纸箱厂报价系统
 					this.comboBox1.Focus();
 					return;
 				}
-				// The picker items were added in s1 order, so the selected index also indexes
-				// searchid, mapping the shown name to its column.
-				i=comboBox5.SelectedIndex;
+				// The picker items were added in s1 order, so the index of the picked or typed name
+				// also indexes searchid, mapping the shown name to its column.
+				i=comboBox5.FindStringExact(comboBox5.Text);
 				switch (comboBox1.Text.Trim())
 				{
 					case "等于":
@@ -368,7 +372,7 @@ namespace 商达纸箱厂报价系统
 			}
 			if(this.T_value2.Text !="")
 			{
-				if(this.comboBox6.Text =="")
+				if(this.comboBox6.FindStringExact(this.comboBox6.Text)<0)
 				{
 					MessageBox.Show("请选择比较内容！","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					this.comboBox6.Focus();
@@ -381,33 +385,35 @@ namespace 商达纸箱厂报价系统
 					return;
 				}
 
-				i=comboBox6.SelectedIndex;
+				i=comboBox6.FindStringExact(comboBox6.Text);
+				j=return_sql.EndsWith(" WHERE ")?"":(comboBox9.Text=="或"?"OR ":"AND ");
 				switch (comboBox2.Text.Trim())
 				{
 					case "等于":
-						// Rows two to four are always prefixed with AND. Row one has no prefix.
-						return_sql+= "AND "+searchid[i].ToString()+"='"+T_value2.Text.Trim().Replace("'","''")+"'";
+						// Rows two to four are joined to the rows before them by their 且/或 picker,
+						// AND or OR. The first row that has a value takes no joiner.
+						return_sql+= j+searchid[i].ToString()+"='"+T_value2.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于":
-						return_sql+= "AND "+searchid[i].ToString()+">'"+T_value2.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">'"+T_value2.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于":
-						return_sql+= "AND "+searchid[i].ToString()+"<'"+T_value2.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<'"+T_value2.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+">='"+T_value2.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">='"+T_value2.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+"<='"+T_value2.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<='"+T_value2.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "包含":
-						return_sql+= "AND "+searchid[i].ToString()+" like'%"+T_value2.Text.Trim().Replace("'","''")+"%'";
+						return_sql+= j+searchid[i].ToString()+" like'%"+T_value2.Text.Trim().Replace("'","''")+"%'";
 						break;
 				}
 			}
 			if(this.T_value3.Text !="")
 			{
-				if(this.comboBox7.Text =="")
+				if(this.comboBox7.FindStringExact(this.comboBox7.Text)<0)
 				{
 					MessageBox.Show("请选择比较内容！","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					this.comboBox7.Focus();
@@ -420,32 +426,33 @@ namespace 商达纸箱厂报价系统
 					return;
 				}
 
-				i=comboBox7.SelectedIndex;
+				i=comboBox7.FindStringExact(comboBox7.Text);
+				j=return_sql.EndsWith(" WHERE ")?"":(comboBox10.Text=="或"?"OR ":"AND ");
 				switch (comboBox3.Text.Trim())
 				{
 					case "等于":
-						return_sql+= "AND "+searchid[i].ToString()+"='"+T_value3.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"='"+T_value3.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于":
-						return_sql+= "AND "+searchid[i].ToString()+">'"+T_value3.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">'"+T_value3.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于":
-						return_sql+= "AND "+searchid[i].ToString()+"<'"+T_value3.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<'"+T_value3.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+">='"+T_value3.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">='"+T_value3.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+"<='"+T_value3.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<='"+T_value3.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "包含":
-						return_sql+= "AND "+searchid[i].ToString()+" like'%"+T_value3.Text.Trim().Replace("'","''")+"%'";
+						return_sql+= j+searchid[i].ToString()+" like'%"+T_value3.Text.Trim().Replace("'","''")+"%'";
 						break;
 				}
 			}
 			if(this.T_value4.Text !="")
 			{
-				if(this.comboBox8.Text =="")
+				if(this.comboBox8.FindStringExact(this.comboBox8.Text)<0)
 				{
 					MessageBox.Show("请选择比较内容！","系统提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 					this.comboBox8.Focus();
@@ -457,26 +464,27 @@ namespace 商达纸箱厂报价系统
 					this.comboBox4.Focus();
 					return;
 				}
-				i=comboBox8.SelectedIndex;
+				i=comboBox8.FindStringExact(comboBox8.Text);
+				j=return_sql.EndsWith(" WHERE ")?"":(comboBox11.Text=="或"?"OR ":"AND ");
 				switch (comboBox4.Text.Trim())
 				{
 					case "等于":
-						return_sql+= "AND "+searchid[i].ToString()+"='"+T_value4.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"='"+T_value4.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于":
-						return_sql+= "AND "+searchid[i].ToString()+">'"+T_value4.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">'"+T_value4.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于":
-						return_sql+= "AND "+searchid[i].ToString()+"<'"+T_value4.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<'"+T_value4.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "大于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+">='"+T_value4.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+">='"+T_value4.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "小于或等于":
-						return_sql+= "AND "+searchid[i].ToString()+"<='"+T_value4.Text.Trim().Replace("'","''")+"'";
+						return_sql+= j+searchid[i].ToString()+"<='"+T_value4.Text.Trim().Replace("'","''")+"'";
 						break;
 					case "包含":
-						return_sql+= "AND "+searchid[i].ToString()+" like'%"+T_value4.Text.Trim().Replace("'","''")+"%'";
+						return_sql+= j+searchid[i].ToString()+" like'%"+T_value4.Text.Trim().Replace("'","''")+"%'";
 						break;
 				}
 			}
