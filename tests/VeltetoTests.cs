@@ -13,6 +13,7 @@ namespace Tests
 
         static ToolBarButton Btn(Form f, int n) { return (ToolBarButton)f.GetType().GetField("toolBarButton" + n).GetValue(f); }
         static bool Flag(Form f, string name) { return (bool)f.GetType().GetField(name).GetValue(f); }
+        static bool[] Records(Form f) { return new[] { Btn(f, 9).Enabled, Btn(f, 10).Enabled, Btn(f, 11).Enabled, Btn(f, 12).Enabled }; }
         static void Menu(Form f, int i) { f.Menu.MenuItems[0].MenuItems[i].PerformClick(); }
         static void Click(Form f, int n)
         {
@@ -51,12 +52,15 @@ namespace Tests
                 Assert.Equal("撤销", Btn(f, 2).Text);
                 Assert.True(Btn(f, 3).Enabled);
                 Assert.False(Btn(f, 5).Enabled);
+                Assert.Equal(new[] { false, false, false, false }, Records(f));
                 Click(f, 2);
                 Assert.False(Flag(f, "editflag"));
                 Assert.Equal("修改", Btn(f, 2).Text);
+                Assert.Equal(new[] { true, true, true, true }, Records(f));
                 Click(f, 2);
                 Click(f, 1);
                 Assert.False(Flag(f, "editflag"));
+                Assert.Equal(new[] { true, true, true, true }, Records(f));
                 Click(f, 2);
                 Assert.True(Flag(f, "editflag"));
             }
@@ -71,6 +75,7 @@ namespace Tests
                 Click(f, 3);
                 Assert.False(Flag(f, "editflag"));
                 Assert.False(Btn(f, 3).Enabled);
+                Assert.Equal(new[] { true, true, true, true }, Records(f));
                 Assert.Equal("新建", Btn(f, 1).Text);
                 Click(f, 4);
                 Assert.True(Flag(f, "addflag"));
@@ -92,9 +97,9 @@ namespace Tests
             using (Form f = (Form)Activator.CreateInstance(t))
             {
                 Click(f, 9);
-                Assert.Equal(new[] { false, false, true, true }, new[] { Btn(f, 9).Enabled, Btn(f, 10).Enabled, Btn(f, 11).Enabled, Btn(f, 12).Enabled });
+                Assert.Equal(new[] { false, false, true, true }, Records(f));
                 Click(f, 12);
-                Assert.Equal(new[] { true, true, false, false }, new[] { Btn(f, 9).Enabled, Btn(f, 10).Enabled, Btn(f, 11).Enabled, Btn(f, 12).Enabled });
+                Assert.Equal(new[] { true, true, false, false }, Records(f));
             }
         }
 

@@ -584,10 +584,10 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=false;
 			this.toolBarButton15.Enabled=true;
 			this.toolBarButton16.Enabled=true;
-			this.toolBarButton8.Enabled=false;
 			this.toolBarButton9.Enabled=false;
 			this.toolBarButton10.Enabled=false;
 			this.toolBarButton11.Enabled=false;
+			this.toolBarButton12.Enabled=false;
 		}
 		public virtual void clickcmddelete()
 		{
@@ -604,6 +604,10 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=true;
 			this.toolBarButton15.Enabled=false;
 			this.toolBarButton16.Enabled=false;
+			this.toolBarButton9.Enabled=true;
+			this.toolBarButton10.Enabled=true;
+			this.toolBarButton11.Enabled=true;
+			this.toolBarButton12.Enabled=true;
 		}
 		public virtual void clickcmdrecall()
 		{
@@ -620,6 +624,10 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=true;
 			this.toolBarButton15.Enabled=false;
 			this.toolBarButton16.Enabled=false;
+			this.toolBarButton9.Enabled=true;
+			this.toolBarButton10.Enabled=true;
+			this.toolBarButton11.Enabled=true;
+			this.toolBarButton12.Enabled=true;
 		}
 		public virtual void clickcmdcheck()
 		{
@@ -644,7 +652,8 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=false;
 		}
 		/// <summary>
-		/// Clears addflag and editflag, so the next press of button 1 starts a new record.
+		/// Clears addflag and editflag, so the next press of button 1 starts a new record, and
+		/// turns the record buttons that clickcmdedit turned off back on, as undo and delete do.
 		/// </summary>
 		public virtual void clickcmdsave()
 		{
@@ -661,6 +670,10 @@ namespace VELTETO
 			this.toolBarButton7.Enabled=true;
 			this.toolBarButton15.Enabled=false;
 			this.toolBarButton16.Enabled=false;
+			this.toolBarButton9.Enabled=true;
+			this.toolBarButton10.Enabled=true;
+			this.toolBarButton11.Enabled=true;
+			this.toolBarButton12.Enabled=true;
 		}
 		public virtual void clickcmdchecked()
 		{

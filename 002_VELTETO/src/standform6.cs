@@ -536,10 +536,10 @@ namespace VELTETO
 			toolBarButton7.Enabled=false;
 			toolBarButton15.Enabled=true;
 			toolBarButton16.Enabled=true;
-			toolBarButton8.Enabled=false;
 			toolBarButton9.Enabled=false;
 			toolBarButton10.Enabled=false;
 			toolBarButton11.Enabled=false;
+			toolBarButton12.Enabled=false;
 
 		}
 		public virtual void clickcmddelete()
@@ -564,11 +564,15 @@ namespace VELTETO
 
 			toolBarButton15.Enabled=false;
 			toolBarButton16.Enabled=false;
+			toolBarButton9.Enabled=true;
+			toolBarButton10.Enabled=true;
+			toolBarButton11.Enabled=true;
+			toolBarButton12.Enabled=true;
 
 		}
 		/// <summary>
 		/// Cancel, delete and refresh all clear both flags and restore the same browse toolbar
-		/// layout.
+		/// layout. Cancel, delete and save also turn the record buttons back on.
 		/// </summary>
 		public virtual void clickcmdrecall()	
 		{
@@ -592,6 +596,10 @@ namespace VELTETO
 
 			toolBarButton15.Enabled=false;
 			toolBarButton16.Enabled=false;			
+			toolBarButton9.Enabled=true;
+			toolBarButton10.Enabled=true;
+			toolBarButton11.Enabled=true;
+			toolBarButton12.Enabled=true;
 		}
 		public virtual void clickcmdcheck()
 		{
@@ -618,7 +626,8 @@ namespace VELTETO
 		
 		}
 		/// <summary>
-		/// Clears both flags, restores the browse toolbar layout and disables line insert/remove.
+		/// Clears both flags, restores the browse toolbar layout, disables line insert/remove and
+		/// turns the record buttons back on.
 		/// </summary>
 		public virtual void clickcmdsave()
 		{
@@ -639,6 +648,10 @@ namespace VELTETO
 
 			toolBarButton15.Enabled=false;
 			toolBarButton16.Enabled=false;
+			toolBarButton9.Enabled=true;
+			toolBarButton10.Enabled=true;
+			toolBarButton11.Enabled=true;
+			toolBarButton12.Enabled=true;
 
 		}
 		public virtual void clickcmdchecked()
@@ -903,7 +916,7 @@ namespace VELTETO
 
 		private void menuItem17_Click(object sender, System.EventArgs e)
 		{
-			if(toolBarButton13.Enabled== true)
+			if(toolBarButton17.Enabled== true)
 			{
 				clickcmdbrose();
 			}	
