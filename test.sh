@@ -5,7 +5,7 @@ dotnet build 商达纸箱厂报价系统.sln -nologo -v q || exit 1
 pkgs=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: *//')
 if (echo >/dev/tcp/127.0.0.1/14330) 2>/dev/null; then echo "port 14330 is taken: stop the stand-in that runs there first"; exit 1; fi
 db=$(mktemp -u --suffix=.db)
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$db" 001_part/sql/schema.sql &
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$db" 商达纸箱厂报价系统/sql/schema.sql &
 server=$!
 for i in $(seq 50); do (echo >/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 log=$(mktemp)
