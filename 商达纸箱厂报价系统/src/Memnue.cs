@@ -63,8 +63,6 @@ namespace 商达纸箱厂报价系统
 
         public void PanelEvent1(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             客户资料 f1 = new 客户资料();
             // Every click creates a new form instance, so clicking twice opens two docked copies.
             // wmain.pCurrentWin must already be set before any icon is clicked.
@@ -73,8 +71,6 @@ namespace 商达纸箱厂报价系统
 
         public void PanelEvent2(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             供应商资料 f1 = new 供应商资料();
           
             f1.Show(wmain.pCurrentWin.dockPanel1);
@@ -82,16 +78,12 @@ namespace 商达纸箱厂报价系统
 
         public void PanelEvent3(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             纸质资料 f1 = new 纸质资料();
             f1.Show(wmain.pCurrentWin.dockPanel1);
         }
 
         public void PanelEvent4(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             楞型资料 f1 = new 楞型资料();
 
             f1.Show(wmain.pCurrentWin.dockPanel1);
@@ -99,30 +91,22 @@ namespace 商达纸箱厂报价系统
 
         public void PanelEvent5(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             公式资料 f1 = new 公式资料();
             f1.Show(wmain.pCurrentWin.dockPanel1);
         }
         public void PanelEvent6(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             客户报价 f1 = new 客户报价();
             f1.Show(wmain.pCurrentWin.dockPanel1);
         }
 
         public void PanelEvent7(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             供应商报价 f1 = new 供应商报价();
             f1.Show(wmain.pCurrentWin.dockPanel1);
         }
         public void PanelEvent8(object sender, System.EventArgs e)
         {
-            Control ctrl = (Control)sender;
-            PanelIcon icon = (ctrl.Tag as PanelIcon);
             公式编辑 f1 = new 公式编辑();
             f1.Show(wmain.pCurrentWin.dockPanel1);
 
