@@ -952,8 +952,8 @@ namespace VELTETO
 				e.Handled=true;
 				System.Windows.Forms.SendKeys.Send("{TAB}");
 			}
-			// 27 is Esc, which closes the window without going through the undo or save hooks.
-			if(e.KeyChar==27)
+			// Esc closes the window without going through the undo or save hooks.
+			if(e.KeyChar==(char)Keys.Escape)
 			{
 				this.Close();
 			}

@@ -907,8 +907,8 @@ namespace VELTETO
 				e.Handled=true;
 				SendKeys.Send("{TAB}");
 			}
-			// Escape (char 27) closes the form even during an unsaved add or edit.
-			if(e.KeyChar==27)
+			// Esc closes the form even during an unsaved add or edit.
+			if(e.KeyChar==(char)Keys.Escape)
 			{
 				this.Close();
 			}
